@@ -272,6 +272,7 @@ namespace SmSvrServClient
                 _tcp.SendString("system`reboot");
             else
                 MessageBox.Show("操作取消。","Message",MessageBoxButtons.OK,MessageBoxIcon.Information);
+            okcd.Dispose();
         }
 
         private void SysShutdown_Click(object sender, EventArgs e)
@@ -283,6 +284,7 @@ namespace SmSvrServClient
                 _tcp.SendString("system`shutdown");
             else
                 MessageBox.Show("操作取消。", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            okcd.Dispose();
         }
 
         private void cAuthPassword_Click(object sender, EventArgs e)
